@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// This button returns to the stage map from the quiz.
+/// </summary>
+public class btnVoltarMapaQuiz : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+
+	void OnMouseDown(){
+		Application.LoadLevel ("mapaJogo");
+	}
+}
