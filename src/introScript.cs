@@ -60,10 +60,9 @@ public class introScript : MonoBehaviour {
         personagem.Add(2);
         fala.Add("Mark Raizou - Wow! Where am I? Or I see what happened right! Seriously this place is a challenge? HAHAHAHAHAHAHAHAHAHAHHAHAHAHAHAHAAHAHA that tomboy was uproar me! Come on…");
 
-        // Shows line 0 on narration screen 3 no matter what personagem[0] holds; mostrarTela
-        // already advances iFala, so the extra increment skips line 1 before the first key press.
+        // Shows line 0 on the narration screen the scene opens with, no matter what personagem[0]
+        // holds; mostrarTela advances iFala, so the first key press shows line 1.
         mostrarTela(0);
-        iFala++;
 
     }//Start
 
