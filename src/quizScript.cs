@@ -160,9 +160,9 @@ public class quizScript : MonoBehaviour {
 		//verifica se o player esta pressionando opçoes de 
 		if (ativo) {
 			if(Input.GetKeyUp("up")){
-				// Selection wraps between 1 and 4; starting from 0, "up" goes to -1 and shows no
-				// highlight until the next key.
-				if(selecionado == 1){
+				// Selection wraps between 1 and 4; from 0 (nothing chosen) "up" goes to 4 as it does
+				// from 1.
+				if(selecionado <= 1){
 					selecionado = 4;
 				}else{
 					selecionado --;
