@@ -296,19 +296,19 @@ public static class Cenas
         Caixa(aparece, 20, 600, true).offset = new Vector2(-560, 0);
         aparece.AddComponent<inimigo_aparece>().inimigo = inimigo;
         GameObject somAsteroide = Som("som asteroide", "explosao", cena);
-        float[,] asteroides = { { 1800, 2400 }, { 2300, 2000 }, { 2600, 2250 } };
+        float[,] asteroides = { { 1800, 2400 }, { 2300, 2000 }, { 3600, 2200 } };
         for (int i = 0; i < 3; i++)
         {
             GameObject a = Objeto("asteroid", asteroides[i, 0], asteroides[i, 1], mapa);
             a.AddComponent<asteroid>().audio = somAsteroide;
             Caixa(a, 60, 60, true);
         }
-        GameObject feixe = Objeto("laser_unico", 3000, 2200, mapa);
+        GameObject feixe = Objeto("laser_unico", 4500, 2200, mapa);
         laser_unico u = feixe.AddComponent<laser_unico>();
         u.intervalo = 1;
         u.laser_ligado = Objeto("laser_entrada_0", 0, 0, feixe, false);
         Caixa(u.laser_ligado, 20, 600, true);
-        GameObject portal = Objeto("portal_saida", 3800, 2200, mapa);
+        GameObject portal = Objeto("portal_saida", 6000, 2200, mapa);
         portal_nave pn = portal.AddComponent<portal_nave>();
         Caixa(portal, 80, 600, true);
 

@@ -25,8 +25,8 @@ public class move_inimigo : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Checked for exactly 0; each laser hit takes 1 off vida.
-        if(vida == 0)
+        // Each laser hit takes 1 off vida; several can land in one frame, so it can pass below 0.
+        if(vida <= 0)
         {
             Destroy(gameObject);
             // The sound is on a separate object, so it still plays after Destroy.

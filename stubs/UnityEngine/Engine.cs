@@ -46,6 +46,8 @@ namespace UnityEngine
         /// <summary>A mouse click on the active object of that name, when it lies in the main camera's view.</summary>
         public static bool Click(string name)
         {
+            SceneManager.ApplyLoad();
+            StartPending();
             GameObject o = GameObject.Find(name);
             Camera cam = Camera.main;
             if (o == null || cam == null || !cam.InView(o.transform.position)) return false;
