@@ -352,7 +352,7 @@ public static class Cenas
         restart.AddComponent<btnVoltarMenu>();
         laser_faseboss l = laser.AddComponent<laser_faseboss>();
         l.objetoNave = nave; l.objetoTela = camera; l.audio = Som("som laser", "laser", cena);
-        GameObject estrela = Objeto("estrela_morte", 250, 0);
+        GameObject estrela = Objeto("estrela_morte", 300, 0);
         estrela.AddComponent<laser_estrela>().rotacao = 30;
         Corpo(estrela);
         Caixa(estrela, 150, 150);

@@ -18,7 +18,7 @@ namespace UnityEngine
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 
-        public override string ToString() { return FormattableString.Invariant($"({x:0.##}, {y:0.##})"); }
+        public override string ToString() { return FormattableString.Invariant($"({Math.Round(x, 2) + 0.0}, {Math.Round(y, 2) + 0.0})"); }
     }
 
     public struct Vector2
