@@ -7,7 +7,6 @@ namespace UnityEngine
 {
     public class Camera : Component
     {
-        public bool orthographic = true;
         public float orthographicSize = 300f;
         public int pixelWidth = 800, pixelHeight = 600;
         public float nearClipPlane = 0.3f;
@@ -105,7 +104,7 @@ namespace UnityEngine
         public string text { get; private set; }
     }
 
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+    public enum RenderMode { ScreenSpaceOverlay, WorldSpace }
 
     public class Canvas : Component
     {

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode2D { Force, Impulse }
+    public enum ForceMode2D { Force }
 
     public class Rigidbody2D : Component
     {
@@ -17,11 +17,7 @@ namespace UnityEngine
         public bool isKinematic;
         internal Vector2 force;
 
-        public void AddForce(Vector2 force, ForceMode2D mode)
-        {
-            if (mode == ForceMode2D.Force) this.force += force;
-            else velocity += force / mass;
-        }
+        public void AddForce(Vector2 force, ForceMode2D mode) { this.force += force; }
     }
 
     public class Collider2D : Component

@@ -9,13 +9,12 @@ namespace UnityEngine.UI
         public string text = "";
     }
 
-    /// <summary>Keeps value within minValue..maxValue.</summary>
+    /// <summary>Keeps value within 0..maxValue.</summary>
     public class Slider : Component
     {
-        float min = 0f, max = 1f, valor;
-        public float minValue { get { return min; } set { min = value; this.value = valor; } }
+        float max = 1f, valor;
         public float maxValue { get { return max; } set { max = value; this.value = valor; } }
-        public float value { get { return valor; } set { valor = Math.Max(min, Math.Min(max, value)); } }
+        public float value { get { return valor; } set { valor = Math.Max(0f, Math.Min(max, value)); } }
     }
 
     public class Button : Component
