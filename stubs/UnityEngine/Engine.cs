@@ -33,7 +33,6 @@ namespace UnityEngine
             foreach (GameObject o in toDestroy.ToList())
                 foreach (GameObject d in o.Subtree())
                 {
-                    d.destroyed = true;
                     objects.Remove(d);
                     invokes.RemoveAll(i => i.quem.gameObject == d);
                 }
@@ -87,10 +86,10 @@ namespace UnityEngine
             Animator a = o.GetComponent<Animator>();
             if (a != null) a.Restart();
             if (loading) return;
-            foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToList()) Awake(b);
+            foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToList()) AwakeAndEnable(b);
         }
 
-        static void Awake(MonoBehaviour b)
+        static void AwakeAndEnable(MonoBehaviour b)
         {
             if (!b.awoken) { b.awoken = true; Send(b, "Awake"); }
             Send(b, "OnEnable");
@@ -98,7 +97,7 @@ namespace UnityEngine
 
         internal static void Added(Component c)
         {
-            if (!loading && c is MonoBehaviour b && c.gameObject.activeInHierarchy) Awake(b);
+            if (!loading && c is MonoBehaviour b && c.gameObject.activeInHierarchy) AwakeAndEnable(b);
         }
 
         internal static GameObject Instantiate(GameObject original)
@@ -111,7 +110,7 @@ namespace UnityEngine
             Dictionary<Component, Component> mapa = new Dictionary<Component, Component>();
             foreach (Component c in original.components.Skip(1))
             {
-                Component n = (Component)c.GetType().GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null);
+                Component n = c.Copy();
                 n.gameObject = copia;
                 if (n is MonoBehaviour b) { b.awoken = false; b.started = false; }
                 copia.components.Add(n);

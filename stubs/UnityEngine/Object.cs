@@ -20,7 +20,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         bool active = true;
-        internal bool destroyed;
 
         public GameObject(string name)
         {
@@ -70,6 +69,7 @@ namespace UnityEngine
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
+        internal Component Copy() { return (Component)MemberwiseClone(); }
     }
 
     public class Transform : Component
