@@ -78,5 +78,5 @@ public static class Program
         return s.ToString();
     }
 
-    static string Numero(float f) { return f.ToString("0.##", CultureInfo.InvariantCulture); }
+    static string Numero(float f) { return (Math.Round(f, 2) + 0.0).ToString(CultureInfo.InvariantCulture); }
 }
