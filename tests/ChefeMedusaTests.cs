@@ -5,8 +5,6 @@ using Xunit;
 
 public class ChefeMedusaTests : Jogo
 {
-    static Vector3 Pos(string nome) { return GameObject.Find(nome).transform.position; }
-
     [Fact]
     public void ChefeGiraSeusTirosVoamEOContatoMata()
     {

@@ -38,6 +38,7 @@ public abstract class Jogo : IDisposable
     protected static string Cena { get { return SceneManager.GetActiveScene().name; } }
     protected static string Salvo { get { return File.ReadAllLines("stage.txt")[0]; } }
     protected static bool Ativo(string nome) { return GameObject.Find(nome) != null; }
+    protected static Vector3 Pos(string nome) { return GameObject.Find(nome).transform.position; }
     protected static T De<T>(string nome) where T : class { return GameObject.Find(nome).GetComponent<T>(); }
 
     /// <summary>From the menu's continue to the map, past the fade-in, to door n (at x -400 + 160 (n - 1)) and

@@ -5,7 +5,6 @@ using Xunit;
 
 public class NaveTests : Jogo
 {
-    static Vector3 Pos(string nome) { return GameObject.Find(nome).transform.position; }
     static int[] Valores() { return new[] { "health", "fuel", "force" }.Select(n => De<botao>(n).valor).Append((int)De<Slider>("slider").value).ToArray(); }
     static bool Visivel(string botao) { return GameObject.Find(botao).transform.localPosition.y == 0; }
     static void Clicar(string botao, int vezes) { for (int i = 0; i < vezes; i++) Digitar("click " + botao); }

@@ -6,7 +6,7 @@ using Xunit;
 
 public class PlataformaTests : Jogo
 {
-    static Vector3 Heroi { get { return GameObject.Find("heroi").transform.position; } }
+    static Vector3 Heroi { get { return Pos("heroi"); } }
 
     /// <summary>Walks right, jumping at the fall's edge and onto the monster, until the portal is reached.</summary>
     static void AtePortal()
