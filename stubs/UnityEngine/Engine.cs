@@ -50,7 +50,8 @@ namespace UnityEngine
             GameObject o = GameObject.Find(name);
             Camera cam = Camera.main;
             if (o == null || cam == null || !cam.InView(o.transform.position)) return false;
-            if (o.GetComponent<UI.Button>() != null) o.GetComponent<UI.Button>().onClick.Invoke();
+            UI.Button botao = o.GetComponent<UI.Button>();
+            if (botao != null) botao.onClick.Invoke();
             else if (o.GetComponent<Collider2D>() != null) SendAll(o, "OnMouseDown");
             return true;
         }
@@ -70,7 +71,7 @@ namespace UnityEngine
         /// <summary>The active objects of the scene, in the order they were made.</summary>
         public static List<GameObject> ActiveObjects() { return objects.Where(o => o.activeInHierarchy).ToList(); }
 
-        internal static IEnumerable<T> Active<T>() where T : class
+        internal static List<T> Active<T>() where T : class
         {
             return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
         }

@@ -94,7 +94,7 @@ namespace UnityEngine
 
         internal static void Simulate(float dt)
         {
-            List<Rigidbody2D> corpos = Engine.Active<Rigidbody2D>().ToList();
+            List<Rigidbody2D> corpos = Engine.Active<Rigidbody2D>();
             foreach (Rigidbody2D rb in corpos)
             {
                 if (!rb.isKinematic) rb.velocity += (gravity * rb.gravityScale + rb.force / rb.mass) * dt;
@@ -102,19 +102,21 @@ namespace UnityEngine
                 rb.transform.position += (Vector3)(rb.velocity * dt);
                 rb.transform.eulerAngles += new Vector3(0, 0, rb.angularVelocity * dt);
             }
-            List<Collider2D> colisores = Engine.Active<Collider2D>().ToList();
+            List<Collider2D> colisores = Engine.Active<Collider2D>();
+            Dictionary<Collider2D, Rigidbody2D> corpoDe = colisores.ToDictionary(c => c, c => c.attachedRigidbody);
             foreach (Rigidbody2D rb in corpos.Where(r => !r.isKinematic))
                 foreach (Collider2D c in rb.gameObject.components.OfType<Collider2D>().Where(c => !c.isTrigger))
-                    foreach (Collider2D outro in colisores.Where(o => !o.isTrigger && o.attachedRigidbody != rb))
+                    foreach (Collider2D outro in colisores.Where(o => !o.isTrigger && corpoDe[o] != rb))
                         Empurra(rb, c.bounds, outro.bounds);
 
+            List<Bounds> caixas = colisores.Select(c => c.bounds).ToList();
             HashSet<(Collider2D, Collider2D)> agora = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < colisores.Count; i++)
                 for (int j = i + 1; j < colisores.Count; j++)
                 {
                     Collider2D a = colisores[i], b = colisores[j];
-                    Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-                    if ((a.isTrigger || b.isTrigger) && (ra != null || rb != null) && ra != rb && Sobrepoe(a.bounds, b.bounds))
+                    Rigidbody2D ra = corpoDe[a], rb = corpoDe[b];
+                    if ((a.isTrigger || b.isTrigger) && (ra != null || rb != null) && ra != rb && Sobrepoe(caixas[i], caixas[j]))
                         agora.Add((a, b));
                 }
             foreach ((Collider2D a, Collider2D b) in agora)
