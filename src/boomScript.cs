@@ -26,8 +26,8 @@ public class boomScript : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		// This runs every frame while the animation is in a state tagged Parado, so the object
-		// must deactivate the same frame to take just one life.
+		// This runs every frame while the animation is in a state tagged Parado, so both branches
+		// deactivate the object the same frame to take just one life.
 		if (animacao.GetCurrentAnimatorStateInfo (0).IsTag ("Parado")) {
 			auxScript.vida --;
 			// fim stops the quiz from reopening after the win branch has run once.
@@ -43,6 +43,7 @@ public class boomScript : MonoBehaviour {
 				// A repeat rate of zero makes this a single delayed call.
 				InvokeRepeating("voltarMapa", 3.0f, 0.0f);
 				fim = true;
+				gameObject.SetActive (false);
 				Debug.Log("Parabens");
 			}
 		}

@@ -30,11 +30,15 @@ public class heroiScript : MonoBehaviour {
 	public AudioClip[] otherClip;
 	public AudioSource sound;
 	string stageFile = "stage.txt";
+	Vector3 inicio;
 
 	// Use this for initialization
 	void Start () {
 		//speed
 		vel = 50;
+
+		//ponto de partida, para onde o heroi volta ao morrer
+		inicio = gameObject.transform.position;
 
 		//instancia animator
 		animator = GetComponent<Animator> ();
@@ -196,9 +200,9 @@ public class heroiScript : MonoBehaviour {
 				fadein = false;
 				sprite.color = new Color(255,255, 255,1.0f);
 				if(vida != 0){
-					// On respawn the hero returns to the fixed start point; on the last death he
-					// is hidden instead.
-					gameObject.transform.position = new Vector3(-278f, -479f, 0f);
+					// On respawn the hero returns to where he started; on the last death he is
+					// hidden instead.
+					gameObject.transform.position = inicio;
 				}else{
 					gameObject.SetActive(false);
 				}

@@ -130,16 +130,17 @@ public class move_nave_boss : MonoBehaviour
             {
                 normal = new Vector2(normal.y / Mathf.Abs(normal.y), 0);
             }
-            if (col.name == "laser_inimigo")
-            {
-                health_bar.value -= 1.0f;
-            }
+        }
+        if (col.name == "laser_inimigo")
+        {
+            health_bar.value -= 1.0f;
         }
     }
 	public void OnTriggerStay2D(Collider2D col)
     {
-        // Every overlapping collider not named "laser" costs 0.6 health per physics step.
-        if (col.name != "laser")
+        // Every overlapping collider that is not a laser costs 0.6 health per physics step; enemy
+        // lasers cost 1 and entry lasers 0.3.
+        if (col.name != "laser" && col.name != "laser_inimigo" && col.name != "laser_entrada_0" && col.name != "laser_entrada_1")
         {
             health_bar.value -= 0.6f;
         }

@@ -142,8 +142,9 @@ public class movenave : MonoBehaviour {
     }
     public void OnTriggerStay2D(Collider2D col)
     {
-        // Any contact that is not a player laser costs 0.3 health a frame.
-        if (col.name != "laser" || (col.name == "portal_saida" && col.name != string.Empty))
+        // Any contact that is not a laser costs 0.3 health a frame; enemy lasers cost 1 and entry
+        // lasers 5.
+        if ((col.name != "laser" && col.name != "laser_inimigo" && col.name != "laser_entrada_0" && col.name != "laser_entrada_1") || (col.name == "portal_saida" && col.name != string.Empty))
         {
             health_bar.value -= 0.3f;//diminui a barra de vida ao encostar no inimigo
         }

@@ -18,7 +18,8 @@ public class ChefeMedusaTests : Jogo
         Digitar("wait 90");
         Assert.Equal(45, GameObject.Find("estrela_morte").transform.eulerAngles.z - giro, 2);
         Assert.False(Ativo("laser_inimigo") || Ativo("laser"));
-        Assert.Equal(179.4, De<Slider>("health_bar").value, 2);
+        // The shot at the ship's height costs 1 as it enters and 1 for its one frame inside.
+        Assert.Equal(178, De<Slider>("health_bar").value, 2);
 
         Digitar("right 100");
         Assert.Equal(new Vector3(370, 0, 0), Pos("nave"));

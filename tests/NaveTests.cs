@@ -57,7 +57,10 @@ public class NaveTests : Jogo
     public void ContatoComOInimigoMataEORestartRecomecaOStage()
     {
         Porta(3, 3);
-        Digitar("click confirmar", "wait 130", "right 62", "left 62");
+        Digitar("click confirmar", "wait 260");
+        // 4.2 for passing the enemy's trigger, then 1 for each of the three lasers of its first volley that hit.
+        Assert.Equal(172.8, De<Slider>("health_bar").value, 2);
+        Digitar("right 62", "left 62");
         Assert.InRange(Pos("nave").x, 250, 290);
         for (int i = 0; i < 700 && Ativo("nave"); i++) Digitar("wait 1");
         Assert.True(Ativo("fracasso") && Ativo("restart"));
