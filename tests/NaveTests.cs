@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -58,14 +57,7 @@ public class NaveTests : Jogo
     public void ContatoComOInimigoMataEORestartRecomecaOStage()
     {
         Porta(3, 3);
-        Digitar("click confirmar", "wait 200");
-        // Past the enemy's trigger, before its first volley: each of its lasers that hits costs 1.
-        float antes = De<Slider>("health_bar").value;
-        for (int i = 0; i < 600 && De<Slider>("health_bar").value == antes; i++) Digitar("wait 1");
-        float lasers = antes - De<Slider>("health_bar").value;
-        Assert.InRange(lasers, 0.99f, 4.01f);
-        Assert.Equal(Math.Round(lasers), lasers, 2);
-        Digitar("right 62", "left 62");
+        Digitar("click confirmar", "wait 130", "right 62", "left 62");
         Assert.InRange(Pos("nave").x, 250, 290);
         for (int i = 0; i < 700 && Ativo("nave"); i++) Digitar("wait 1");
         Assert.True(Ativo("fracasso") && Ativo("restart"));

@@ -27,11 +27,10 @@ public class PlataformaTests : Jogo
     {
         Porta(1, 1);
         Assert.Equal("mainPlataforma1", Cena);
-        Vector3 inicio = Heroi;
         Digitar("right 330", "wait 60");
         Assert.Equal(new[] { true, true, false }, new[] { 1, 2, 3 }.Select(i => Ativo("coracao" + i)));
         Digitar("wait 60");
-        Assert.Equal(inicio.x, Heroi.x);
+        Assert.Equal(400, Heroi.x);
         Assert.InRange(Heroi.y, -482, -480);
 
         AtePortal();

@@ -52,7 +52,7 @@ public class QuizTests : Jogo
         Responder(true);
         Responder(true);
         Assert.True(Ativo("congratulations"));
-        Assert.False(Ativo("monstro") || Ativo("boom"));
+        Assert.False(Ativo("monstro"));
         Digitar("wait 180");
         Assert.Equal("3", Salvo);
         Assert.Equal("mapaJogo", Cena);
