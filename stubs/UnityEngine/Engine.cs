@@ -237,7 +237,7 @@ namespace UnityEngine.SceneManagement
 
         static void LoadScene(int indice, string nome)
         {
-            if (indice < 0) Debug.Log("Error: scene '" + nome + "' is not in the build");
+            if (indice < 0) Debug.LogErrorFormat("scene '{0}' is not in the build", nome);
             else pedida = indice;
         }
 
