@@ -43,7 +43,7 @@ public class movenave : MonoBehaviour {
         // Width of the ship in world units, used to keep its whole body inside the limits.
         tamanho = gameObject.transform.localScale.x * gameObject.GetComponent<BoxCollider2D>().size.x;//tamanho da nave
         // Starts at the left edge of the play area, at the camera's height.
-        gameObject.transform.position = new Vector3(tela.limit_inf.x , tela.transform.position.y + 0, gameObject.transform.position.z);//posicao inicial da nave
+        gameObject.transform.position = new Vector3(tela.limit_inf.x , tela.transform.position.y, gameObject.transform.position.z);//posicao inicial da nave
     }
 	
 	// Update is called once per frame
@@ -144,7 +144,7 @@ public class movenave : MonoBehaviour {
     {
         // Any contact that is not a laser costs 0.3 health a frame; enemy lasers cost 1 and entry
         // lasers 5.
-        if ((col.name != "laser" && col.name != "laser_inimigo" && col.name != "laser_entrada_0" && col.name != "laser_entrada_1") || (col.name == "portal_saida" && col.name != string.Empty))
+        if (col.name != "laser" && col.name != "laser_inimigo" && col.name != "laser_entrada_0" && col.name != "laser_entrada_1")
         {
             health_bar.value -= 0.3f;//diminui a barra de vida ao encostar no inimigo
         }

@@ -119,7 +119,7 @@ public class playerScript : MonoBehaviour
         // edge.
         if(!fadein && ((gameObject.transform.position.x > -504 && direction == -1)||(gameObject.transform.position.x < 506 && direction == 1)))
         {
-            gameObject.transform.position += (float)direction * gameObject.transform.right * 400f * Time.deltaTime;//move o personagem
+            gameObject.transform.position += direction * gameObject.transform.right * 400f * Time.deltaTime;//move o personagem
         }
     }
 

@@ -39,7 +39,7 @@ public class portal_nave : MonoBehaviour {
     {
         if (col.name == "nave")
         {
-            camera.transform.position = new Vector3(gameObject.transform.position.x, camera.transform.position.y, camera.transform.position.z); ;//move a camera
+            camera.transform.position = new Vector3(gameObject.transform.position.x, camera.transform.position.y, camera.transform.position.z);//move a camera
             entrounoportal = true;
             nave.transform.position = gameObject.transform.position;
             sucesso.SetActive(true);
