@@ -17,7 +17,7 @@ public class heroiScript : MonoBehaviour {
 	int directionup;
 
 	float vel;
-	Collider2D colliderName;
+	Collider2D colliderAtingido;
 	public bool fadein;
 	public bool fadeout;
 	public float duration;
@@ -110,20 +110,20 @@ public class heroiScript : MonoBehaviour {
 		if (hit4 || hit5 || hit6) {
 			// The centre ray wins over the edge rays when several of them hit.
 			if (hit5) {
-				colliderName = hit5.collider;
+				colliderAtingido = hit5.collider;
 
 			} else if (hit4) {
-				colliderName = hit4.collider;
+				colliderAtingido = hit4.collider;
 
 			} else if (hit6) {
-				colliderName = hit6.collider;
+				colliderAtingido = hit6.collider;
 			}
 
 
 			// A monster is killed only when the hero is falling or standing on it, and the hero
 			// then bounces up at 300.
-			if(directionup == -1 && colliderName.name == "monstro"){
-				Destroy(colliderName.gameObject);
+			if(directionup == -1 && colliderAtingido.name == "monstro"){
+				Destroy(colliderAtingido.gameObject);
 				//pulo
 				corpo.velocity = new Vector3 (corpo.velocity.x, 300, 0);
 				animator.SetInteger("pulo", 1);
