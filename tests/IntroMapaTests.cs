@@ -30,7 +30,7 @@ public class IntroMapaTests : Jogo
         Assert.Equal("mapaJogo", Cena);
     }
 
-    static float X { get { return GameObject.Find("player").transform.position.x; } }
+    static float X { get { return Pos("player").x; } }
 
     [Fact]
     public void MapaAbrePortasAteOStageEAndaEntreOsLimites()

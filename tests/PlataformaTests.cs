@@ -71,11 +71,12 @@ public class PlataformaTests : Jogo
         Assert.True(visto[40] && visto[100]);
         Assert.Equal(0.5f, De<MeshRenderer>("camada fundo").material.GetColor("_Color").a);
 
+        TextWriter antes = Console.Out;
         StringWriter saida = new StringWriter();
         Console.SetOut(saida);
         GameObject.Find("agua").AddComponent<Tiled2Unity.ImportBehaviour>().ImportName = "fase1";
         Digitar("wait 2");
-        Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+        Console.SetOut(antes);
         Assert.Equal(2, saida.ToString().Split('\n').Count(l => l.StartsWith("Error: ImportBehaviour fase1 left in scene")));
     }
 }
