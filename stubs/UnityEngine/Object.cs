@@ -6,8 +6,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        string nome;
-        public virtual string name { get { return nome; } set { nome = value; } }
+        public virtual string name { get; set; }
 
         /// <summary>A copy of a GameObject, with copies of its components' fields, in the same active state.</summary>
         public static Object Instantiate(Object original) { return Engine.Instantiate((GameObject)original); }
@@ -104,7 +103,7 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) { Engine.Schedule(this, methodName, time, -1); }
         /// <summary>A repeat rate of 0 calls once.</summary>
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate > 0 ? repeatRate : -1); }
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate); }
         public void CancelInvoke(string methodName) { Engine.Cancel(this, methodName); }
     }
 }
